@@ -1,0 +1,22 @@
+using System;
+using System.Windows.Forms;
+
+namespace SecretEncoder
+{
+	/// <summary>
+	/// Summary description for Program.
+	/// </summary>
+	static class Program
+	{
+		/// <summary>
+		/// The main entry point for the application.
+		/// </summary>
+		[MTAThread]
+		static void Main()
+		{
+			SecretEncoderForm	m	=	new SecretEncoderForm();
+			
+			Application.Run(m);
+		}
+	}
+}
