@@ -36,7 +36,7 @@ namespace SecretEncoder
 		//
 		private string encode(string input, string key)
 		{
-			char[]	k					=	(char[])key.ToCharArray();
+			char[]	k					=	key.ToCharArray();
 			int		keyIndex			=	0;
 			StringBuilder result		=	new StringBuilder();
 			String	toEncode;
@@ -60,12 +60,12 @@ namespace SecretEncoder
 				//	Get the translated characters
 				//
 				inputChar				=	toEncode[i];
-				inputInt				=	((char)inputChar) - 32;
-				keyInt					=	((char)k[keyIndex]) - 32 ;
+				inputInt				=	inputChar - 32;
+				keyInt					=	k[keyIndex] - 32;
 
 				//	XOR and store
 				//
-				result.Append((Char)(((int)(inputInt) ^ (int)(keyInt)) + 32));
+				result.Append((Char)((inputInt ^ keyInt) + 32));
 
 				//	Increment and check the key index
 				//
