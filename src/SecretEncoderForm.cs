@@ -39,8 +39,6 @@ namespace SecretEncoder
 			char[]	k					=	key.ToCharArray();
 			int		keyIndex			=	0;
 			StringBuilder result		=	new StringBuilder();
-			String	toEncode;
-			String  encodeKey;
 			char	inputChar;
 			int		inputInt;
 			int		keyInt;
@@ -52,14 +50,11 @@ namespace SecretEncoder
 				return input;
 			}
 
-			//	Set the local encoding variables
-			//
-			toEncode					=	input;
-			for	(int i=0;i<toEncode.Length;i++)
+			for	(int i=0;i<input.Length;i++)
 			{
 				//	Get the translated characters
 				//
-				inputChar				=	toEncode[i];
+				inputChar				=	input[i];
 				inputInt				=	inputChar - 32;
 				keyInt					=	k[keyIndex] - 32;
 
