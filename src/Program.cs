@@ -14,9 +14,7 @@ namespace SecretEncoder
 		[MTAThread]
 		static void Main()
 		{
-			SecretEncoderForm	m	=	new SecretEncoderForm();
-			
-			Application.Run(m);
+			Application.Run(new SecretEncoderForm());
 		}
 	}
 }
